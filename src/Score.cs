@@ -6,13 +6,13 @@ public class Score : MonoBehaviour
     /// <summary>
     /// Static score survives scene reloads and is never reset here.
     /// </summary>
-    public static int i;
+    public static int points;
     public Transform player;
     public Text txt, collcount;
 
    void Update ()
    {
-        txt.text = i.ToString();
+        txt.text = points.ToString();
         collcount.text = script.count.ToString();
    }
 }

@@ -60,7 +60,7 @@ public class script : MonoBehaviour
         }
            if (Input.GetKey(KeyCode.Escape))
         {
-            // Leaving the scene does not reset count or Score.i.
+            // Leaving the scene does not reset count or Score.points.
             SceneManager.LoadScene(2);
         }
     }
@@ -93,12 +93,12 @@ public class script : MonoBehaviour
         // Sphere costs 100 and cube earns 100; score may go negative.
         if (info.collider.tag == "Sphere")
         {
-            Score.i -= 100;
+            Score.points -= 100;
 
         }
         if (info.collider.tag == "Cube")
         {
-            Score.i += 100;
+            Score.points += 100;
         }
         
 

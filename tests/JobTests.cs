@@ -33,7 +33,7 @@ public class JobTests
 	[InlineData("Terrain", "0", "")]
 	public void HitScoresOnHudPlaysAndDestroysAllButTerrain(string tag, string score, string sound)
 	{
-		Score.i = 0;
+		Score.points = 0;
 		script.count = 0;
 		var o = Run("Continue");
 		new GameObject("Rock").AddComponent<Collider>();
@@ -81,7 +81,7 @@ public class JobTests
 	[Fact]
 	public void PauseMenuLoadsScenesAndScoreCarriesOver()
 	{
-		Score.i = 300;
+		Score.points = 300;
 		Assert.Matches("scene 1 .*\nscene 2\nscene 1 .* score 300 .*\nscene 0 ", Run("Continue", "pause", "resume", "quit").ToString());
 	}
 
