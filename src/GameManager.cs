@@ -3,7 +3,7 @@ using UnityEngine;
 public class GameManager : MonoBehaviour
 {
    /// <summary>
-   /// Only logs; nothing in the shown code calls it.
+   /// Only logs.
    /// </summary>
    public void Endgame()
     {
